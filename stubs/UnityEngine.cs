@@ -10,8 +10,8 @@ using System.Reflection;
 
 namespace UnityEngine {
 
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-	public enum PlayMode { StopSameLayer, StopAll }
+	public enum SendMessageOptions { DontRequireReceiver }
+	public enum PlayMode { StopAll }
 	public enum KeyCode { Escape }
 
 	/// <summary>
@@ -103,7 +103,6 @@ namespace UnityEngine {
 			Host.objects.Add(this);
 		}
 
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
 		public void SetActive (bool value) {
