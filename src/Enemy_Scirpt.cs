@@ -33,11 +33,11 @@ public class Enemy_Scirpt : MonoBehaviour {
 
 	/// <summary>
 	/// Called by SendMessage from shots; damage can push HP below zero, which still counts as
-	/// death.
+	/// death. Only the hit that takes HP to zero counts it; later hits before Destroy do not.
 	/// </summary>
 	void Damaged(int Dam){
 		HP -= Dam;
-		if( HP <= 0){
+		if( HP <= 0 && HP + Dam > 0){
 
 			// Coins scatter up to 0.4 units on X and Z around the enemy.
 			for(int M = 0 ; M < goldnum ; M++){

@@ -141,11 +141,10 @@ public class Plane_Script : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Nothing here blocks buying a plane already owned; the buy panel decides when this is
-	/// reachable.
+	/// An owned plane is not bought again, though the buy panel shows for one at level 20.
 	/// </summary>
 	void buybtn(){
-		if(Singleton<DataManager>.Instance.gameData.gold >= price_buy){
+		if(!Singleton<DataManager>.Instance.gameData.PlaneHave[plane_state] && Singleton<DataManager>.Instance.gameData.gold >= price_buy){
 			Singleton<DataManager>.Instance.gameData.gold -= price_buy;
 			Singleton<DataManager>.Instance.gameData.PlaneHave[plane_state] = true;
 			Singleton<DataManager>.Instance.SaveData();

@@ -131,6 +131,12 @@ public class JobTests : Play {
 		Assert.True(Shown("PLANE_1"));
 		Restart();
 		Assert.Equal(new object[] {true, 88, 5, 0.1f}, new object[] {Data.PlaneHave[1], Data.hp, Data.damage, Data.at_speed});
+		Data.Inven[1].PlaneLV = 20;
+		Data.gold = 1000;
+		Go("Plane");
+		Do("press rightbtn", "press buybtn");
+		Assert.True(Shown("UI_BUY"));
+		Assert.Equal(1000, Data.gold);
 	}
 
 	[Fact]
