@@ -285,7 +285,7 @@ namespace UnityEngine {
 	public static class Application {
 		internal static string next;
 		public static string loadedLevelName { get; internal set; }
-		public static string persistentDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Game");
+		public static string persistentDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "Game");
 		public static void LoadLevel (string name) { next = name; }
 		public static void Quit () { Host.quit = true; }
 	}
