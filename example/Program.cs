@@ -23,12 +23,14 @@ public static class Program {
 	public static void Run (string command) {
 		string[] words = command.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
 		string arg = words.Length > 1 ? words[1].Trim() : "";
+		KeyCode key;
+		float seconds;
 		switch(words.Length == 0 ? "" : words[0]){
 		case "click":
 			Host.Frame(Frame, true, null);
 			break;
-		case "key":
-			Host.Frame(Frame, false, Enum.Parse<KeyCode>(arg));
+		case "key" when Enum.TryParse(arg, out key):
+			Host.Frame(Frame, false, key);
 			break;
 		case "press":
 			// An NGUI button sends its message to the scene's active objects.
@@ -37,8 +39,8 @@ public static class Program {
 			}
 			Host.Frame(Frame, false, null);
 			break;
-		case "wait":
-			for(int i = (int)Math.Round(float.Parse(arg, CultureInfo.InvariantCulture) / Frame); i > 0 && !Host.quit; i--){
+		case "wait" when float.TryParse(arg, CultureInfo.InvariantCulture, out seconds):
+			for(int i = (int)Math.Round(seconds / Frame); i > 0 && !Host.quit; i--){
 				Host.Frame(Frame, false, null);
 			}
 			break;
