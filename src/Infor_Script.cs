@@ -10,9 +10,9 @@ public class Infor_Script : MonoBehaviour {
 	public UILabel label_getgold;
 	// Use this for initialization
 	void Start () {
-		label_killmon.text = string.Empty + Singleton<DataManager>.Instance.gameData.killedmon.ToString();
-		label_score.text = string.Empty + Singleton<DataManager>.Instance.gameData.score.ToString();
-		label_getgold.text = string.Empty + Singleton<DataManager>.Instance.gameData.getgold.ToString();
+		label_killmon.text = Singleton<DataManager>.Instance.gameData.killedmon.ToString();
+		label_score.text = Singleton<DataManager>.Instance.gameData.score.ToString();
+		label_getgold.text = Singleton<DataManager>.Instance.gameData.getgold.ToString();
 	
 	}
 	
