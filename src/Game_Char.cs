@@ -25,7 +25,6 @@ public class Game_Char : MonoBehaviour {
 
 		}
 		// With no saved value GetInt returns 0, so the first plane shows by default.
-		int j =  PlayerPrefs.GetInt("Selected_Plane");
-		PlaneOB[j].SetActive(true);
+		PlaneOB[PlayerPrefs.GetInt("Selected_Plane")].SetActive(true);
 	}
 }

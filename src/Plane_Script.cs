@@ -46,8 +46,7 @@ public class Plane_Script : MonoBehaviour {
 			PlaneOB[i].SetActive(false);
 
 		}
-		int j = plane_state;
-		PlaneOB[j].SetActive(true);
+		PlaneOB[plane_state].SetActive(true);
 	}
 
 	void  SetUI(){

@@ -21,7 +21,6 @@ public class Robby_Char : MonoBehaviour {
 			PlaneOB[i].SetActive(false);
 			
 		}
-		int j =  PlayerPrefs.GetInt("Selected_Plane");
-		PlaneOB[j].SetActive(true);
+		PlaneOB[PlayerPrefs.GetInt("Selected_Plane")].SetActive(true);
 	}
 }
