@@ -3,8 +3,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules the jobs rest on: hangar prices, panels and refusals; the run's banking; the plane's
-/// saved stats; pause and the map; ads turned off.
+/// The rules the screens rest on: hangar prices, panels and refusals; the run's banking; the
+/// plane's saved stats; pause and the map; ads turned off.
 /// </summary>
 public class RuleTests : Play {
 

@@ -50,9 +50,9 @@ public abstract class Play : IDisposable {
 }
 
 /// <summary>
-/// One test a job, from the example's start.
+/// One test for each screen and feature, played from the example's start.
 /// </summary>
-public class JobTests : Play {
+public class ScreenTests : Play {
 
 	[Fact]
 	public void TitleGoesToRobbyOnClick () {
